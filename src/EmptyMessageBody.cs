@@ -1,0 +1,13 @@
+namespace DalveVex
+{
+    public class EmptyMessageBody : MessageBody
+    {
+        protected override void readBody(dynamic data)
+        {
+        }
+        public string toString()
+        {
+            return "(空)";
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using ZALLELIXUtility;
+using Newtonsoft.Json.Linq;
+
+namespace DalveVex
+{
+    /// <summary>
+    /// Request body with nothing to read, so readBody is empty.
+    /// </summary>
+    public class GroupDeptALLReq : MessageBody
+    {
+        protected override void readBody(object data)
+        {
+        }
+    }
+}
