@@ -1,4 +1,4 @@
-using ZALLELIXUtility;
+using IPIUtility;
 using Newtonsoft.Json;
 
 namespace DalveVex
@@ -69,7 +69,7 @@ namespace DalveVex
             attr1 = data.attr1;
             attr2 = data.attr2;
             attr3 = data.attr3;
-            attr4 = data.att4;
+            attr4 = data.attr4;
             attr5 = data.attr5;
            } 
 

@@ -21,9 +21,6 @@ namespace DalveVex
         /// </summary>
         protected override void readBody(dynamic data)
         {
-            // A fresh offset starting at zero, passed only to the logo-length read below.
-            OffSet offset = new OffSet(0);
-
             //企业号
             EntCode = data.entCode;
 
@@ -33,11 +30,11 @@ namespace DalveVex
             //企业联系人自定义属性
             EntContactCustomAttr = data.entContactCustomAttr;
 
-            //企业logo长度
-            LogoLength = NetBits.getushort(data, offset);
-
             //企业logo
-            EntLogo = DalveVex.Helper.CBase64.DecodeBase64Byte(data.entLogo);
+            EntLogo = DalveVex.Helper.CBase64.DecodeBase64Byte((string)data.entLogo);
+
+            //企业logo长度
+            LogoLength = (ushort)EntLogo.Length;
         }
     }
 }

@@ -1,4 +1,4 @@
-using ZALLELIXUtility;
+using IPIUtility;
 using System;
 
 namespace DalveVex

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
-using ZALLELIXUtility;
+using IPIUtility;
 
 namespace DalveVex
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Threading;
-using ZALLELIXUtility;
+using IPIUtility;
 
 namespace DalveVex
 {

@@ -37,6 +37,9 @@ namespace DalveVex
     /// </summary>
     public class EntInfoReq : MessageBody
     {
+        protected override void readBody(dynamic data)
+        {
+        }
     }
 
     /// <summary>

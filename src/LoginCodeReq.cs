@@ -1,5 +1,5 @@
 using System;
-using ZALLELIXUtility;
+using IPIUtility;
 
 
 namespace DalveVex

@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using ZALLELIXUtility;
+using IPIUtility;
 
 namespace DalveVex
 {

@@ -19,7 +19,7 @@ namespace DalveVex
             mapping.Add(32881, "DalveVex.LoginRsp");
             mapping.Add(117, "DalveVex.LoginCodeReq");
             mapping.Add(32885, "DalveVex.LoginCodeRsp");
-            mapping.Add(310, "DalveVex.GetDeptIdReq");
+            mapping.Add(310, "DalveVex.txl.GetDeptIdReq");
             mapping.Add(33078, "DalveVex.txl.GetDeptIdRsp");
             mapping.Add(211, "DalveVex.GroupDeptALLReq");
             mapping.Add(32979, "DalveVex.GroupDeptALLRsp");
@@ -37,8 +37,8 @@ namespace DalveVex
             mapping.Add(32980, "DalveVex.DepartmentAddRsp");
             mapping.Add(107, "DalveVex.EntInfoReq");
             mapping.Add(32875, "DalveVex.EntInfoRsp");
-            mapping.Add(102, "DalveVex.LoginFastReq");
-            mapping.Add(32870, "DalveVex.LoginFastRsp");
+            mapping.Add(102, "DalveVex.LoginReq");
+            mapping.Add(32870, "DalveVex.LoginRsp");
             mapping.Add(305, "DalveVex.CheckUpdateReq");
             mapping.Add(33073, "DalveVex.CheckUpdateRsp");
             mapping.Add(208, "DalveVex.NewEntContactExtReq");
@@ -49,7 +49,7 @@ namespace DalveVex
             mapping.Add(33075, "DalveVex.txl.TwoCodeSyncRsp");
             mapping.Add(115, "DalveVex.txl.LoginTwoCodeReq");
             mapping.Add(32883, "DalveVex.txl.LoginTwoCodeRsp");
-            mapping.Add(209, "DalveVex.txl.GroupBaseInfoALLReq");
+            mapping.Add(209, "DalveVex.GroupBaseInfoALLReq");
             mapping.Add(32977, "DalveVex.txl.DeptsWithConRsp");
         }
 

@@ -28,7 +28,7 @@ namespace DalveVex
         public uint openLev { get; set; }
         public uint status { get; set; }
 
-        public override void readBody(dynamic data)
+        public void readBody(dynamic data)
         {
             // Each assignment converts a dynamic member through the runtime binder; a missing or
             // null field throws for the long, bool and uint properties, while the string

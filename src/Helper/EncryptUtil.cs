@@ -1,4 +1,4 @@
-using ZALLELIXUtility;
+using IPIUtility;
 using System;
 using System.Linq;
 using System.Text;

@@ -93,12 +93,12 @@ namespace DalveVex.msg
         public void readBody(byte[] data)
         {
             list = new List<StaticGroupXT>();
-            ZALLELIXUtility.OffSet idx = new ZALLELIXUtility.OffSet(0);
-            this.cmd = ZALLELIXUtility.NetBits.getInt(data, idx);
-            this.seq = ZALLELIXUtility.NetBits.getInt(data, idx);
-            this.token = ZALLELIXUtility.NetBits.getInt(data, idx);
-            this.groupId = ZALLELIXUtility.NetBits.getLong2(data, idx);
-            this.imCount = ZALLELIXUtility.NetBits.getInt(data, idx);
+            IPIUtility.OffSet idx = new IPIUtility.OffSet(0);
+            this.cmd = IPIUtility.NetBits.getInt(data, idx);
+            this.seq = IPIUtility.NetBits.getInt(data, idx);
+            this.token = IPIUtility.NetBits.getInt(data, idx);
+            this.groupId = IPIUtility.NetBits.getLong2(data, idx);
+            this.imCount = IPIUtility.NetBits.getInt(data, idx);
             // 4+4+4+8+4 = 24 bytes; this must match the five header reads above, or every bound
             // check below is off.
             const int headerLength = 4 + 4 + 4 + 8 + 4;
@@ -121,13 +121,13 @@ namespace DalveVex.msg
             for (uint z = 0; z < this.imCount; z++)
             {
                 StaticGroupXT timList = new StaticGroupXT();
-                timList.seq = ZALLELIXUtility.NetBits.getInt(data, idx); //4
-                timList.type = ZALLELIXUtility.NetBits.getByte(data, idx); //1
-                timList.senderId = ZALLELIXUtility.NetBits.getInt(data, idx);  //4
-                timList.sendTime = ZALLELIXUtility.NetBits.getString(data, idx, 14);
-                timList.imgType = ZALLELIXUtility.NetBits.getString(data, idx, 5, 0); //5
-                timList.second = ZALLELIXUtility.NetBits.getushort(data, idx);  //2
-                timList.count = (int)ZALLELIXUtility.NetBits.getInt(data, idx);
+                timList.seq = IPIUtility.NetBits.getInt(data, idx); //4
+                timList.type = IPIUtility.NetBits.getByte(data, idx); //1
+                timList.senderId = IPIUtility.NetBits.getInt(data, idx);  //4
+                timList.sendTime = IPIUtility.NetBits.getString(data, idx, 14);
+                timList.imgType = IPIUtility.NetBits.getString(data, idx, 5, 0); //5
+                timList.second = IPIUtility.NetBits.getushort(data, idx);  //2
+                timList.count = (int)IPIUtility.NetBits.getInt(data, idx);
                 // The fixed part is counted before checking content length, so the remaining space
                 // excludes this item's own header.
                 position += itemHeaderLength;
@@ -141,7 +141,7 @@ namespace DalveVex.msg
                 // Advanced before the read so the next item's check sees the true remaining
                 // length.
                 position += timList.count;
-                timList.content = ZALLELIXUtility.NetBits.getBytes(data, idx, timList.count);
+                timList.content = IPIUtility.NetBits.getBytes(data, idx, timList.count);
                 list.Add(timList);
             }
         }

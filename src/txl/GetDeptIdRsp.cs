@@ -1,4 +1,4 @@
-using ZALLELIXUtility;
+using IPIUtility;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

@@ -25,5 +25,9 @@ namespace DalveVex.txl
         /// 二维码地址
         /// </summary>
         public string qrCode { get; set; }
+
+        protected override void readBody(dynamic data)
+        {
+        }
     }
 }
