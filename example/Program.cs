@@ -35,7 +35,7 @@ namespace DalveVexExample
             LoginRsp rsp = (LoginRsp)decoded.Mbody;
             Console.WriteLine("reply " + CommandKey.getCommadName(decoded.Header.Command_Id) + ": " + rsp.GetType().Name);
             Console.WriteLine("  token " + rsp.Token + ", deptId " + rsp.DeptId + ", entId " + rsp.EntId_i + ", userId " + rsp.UserId + ", contactId " + rsp.ContactId);
-            Console.WriteLine("  counts: entDept " + rsp.EntDeptCount + ", ent " + rsp.EntCount + ", personGroup " + rsp.Utype_personGroupCount + ", person " + rsp.Utype_personCount);
+            Console.WriteLine("  counts: entDept " + rsp.EntDeptCount + ", ent " + rsp.EntCount + ", personGroup " + rsp.PersonGroupCount + ", person " + rsp.PersonCount);
             Console.WriteLine("  password " + rsp.PassWord);
         }
     }

@@ -216,13 +216,9 @@ namespace DalveVex
             Ent_utype = data.ent_utype;
             EntCount = data.entCount;
             PersonGroup_utype = data.personGroup_utype;
-            // The personGroupCount value goes into Utype_personGroupCount, so PersonGroupCount
-            // keeps its default of zero after reading.
-            Utype_personGroupCount = data.personGroupCount;
+            PersonGroupCount = data.personGroupCount;
             Person_utype = data.person_utype;
-            // Likewise personCount goes into Utype_personCount, and PersonCount stays zero after
-            // reading.
-            Utype_personCount = data.personCount;
+            PersonCount = data.personCount;
             // The password is kept as plain text in this object for as long as the reply lives.
             PassWord = data.password;
             ContactId = data.contactId;

@@ -111,9 +111,9 @@ namespace DalveVex
                         body = Activator.CreateInstance(type) as MessageBody;
                         body.readObject(dynamic);
                     }
-                    catch (Exception e)
+                    catch (Exception)
                     {
-                        e.ToString();
+                        throw;
                     }
                 }
                 else

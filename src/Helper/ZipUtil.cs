@@ -80,7 +80,7 @@ namespace DalveVex.Helper
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
-                return null;
+                throw;
             }
         }
         public static byte[] unZip5(byte[] data)

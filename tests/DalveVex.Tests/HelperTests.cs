@@ -35,9 +35,9 @@ namespace DalveVex.Tests
         }
 
         [Fact]
-        public void ZipUtil_DecompressionObjectGivesNullForDataThatIsNotGzip()
+        public void ZipUtil_DecompressionObjectThrowsForDataThatIsNotGzip()
         {
-            Assert.Null(ZipUtil.DecompressionObject(Text));
+            Assert.Throws<InvalidDataException>(() => ZipUtil.DecompressionObject(Text));
         }
 
         [Fact]

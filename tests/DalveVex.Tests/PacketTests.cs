@@ -83,11 +83,9 @@ namespace DalveVex.Tests
         }
 
         [Fact]
-        public void Decode_KeepsWhatWasReadBeforeAMissingList()
+        public void Decode_ThrowsWhenTheBodyDoesNotFitItsType()
         {
-            var rsp = Assert.IsType<GroupDeptALLRsp>(Wire.Decode(CommandKey.IPITXL_ENT_DEPT_FULL_RESP_205, "{\"dataVersion\":42}"));
-            Assert.Equal(42ul, rsp.DataVersion);
-            Assert.Empty(rsp.DeptList);
+            Assert.Throws<NullReferenceException>(() => Wire.Decode(CommandKey.IPITXL_ENT_DEPT_FULL_RESP_205, "{\"dataVersion\":42}"));
         }
 
         [Fact]

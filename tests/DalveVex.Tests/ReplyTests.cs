@@ -19,7 +19,7 @@ namespace DalveVex.Tests
                 var rsp = Assert.IsType<LoginRsp>(Wire.Decode(cmd, Login));
                 Assert.Equal(9876543210, rsp.Token);
                 Assert.Equal((12u, 34u, 56L, 78L), (rsp.DeptId, rsp.EntId_i, rsp.UserId, rsp.ContactId));
-                Assert.Equal((2, 3, 4, 5), ((int)rsp.EntDeptCount, (int)rsp.EntCount, (int)rsp.Utype_personGroupCount, (int)rsp.Utype_personCount));
+                Assert.Equal((2, 3, 4, 5), ((int)rsp.EntDeptCount, (int)rsp.EntCount, (int)rsp.PersonGroupCount, (int)rsp.PersonCount));
                 Assert.Equal("0123456789abcdef", rsp.PassWord);
             }
 
