@@ -15,42 +15,42 @@ namespace DalveVex
         {
             mapping = new Dictionary<int, string>();
             //code->传递的实体 
-            mapping.Add(113, "DalveVex.LoginReq");
-            mapping.Add(32881, "DalveVex.LoginRsp");
-            mapping.Add(117, "DalveVex.LoginCodeReq");
-            mapping.Add(32885, "DalveVex.LoginCodeRsp");
-            mapping.Add(310, "DalveVex.txl.GetDeptIdReq");
-            mapping.Add(33078, "DalveVex.txl.GetDeptIdRsp");
-            mapping.Add(211, "DalveVex.GroupDeptALLReq");
-            mapping.Add(32979, "DalveVex.GroupDeptALLRsp");
-            mapping.Add(218, "DalveVex.GroupBaseInfoALLReq");
-            mapping.Add(32986, "DalveVex.GroupBaseInfoALLRsp");
-            mapping.Add(257, "DalveVex.ContactPhotoReq");
-            mapping.Add(33025, "DalveVex.ContactPhotoRsp");
-            mapping.Add(111, "DalveVex.TXLGetTokenReq");
-            mapping.Add(32879, "DalveVex.TXLGetTokenRsp");
-            mapping.Add(600, "DalveVex.TXLGetTokenReq");
-            mapping.Add(33368, "DalveVex.GetURLTokenRsp");
-            mapping.Add(219, "DalveVex.ContactAddReq");
-            mapping.Add(32987, "DalveVex.ContactAddRsp");
-            mapping.Add(212, "DalveVex.DepartmentAddReq");
-            mapping.Add(32980, "DalveVex.DepartmentAddRsp");
-            mapping.Add(107, "DalveVex.EntInfoReq");
-            mapping.Add(32875, "DalveVex.EntInfoRsp");
-            mapping.Add(102, "DalveVex.LoginReq");
-            mapping.Add(32870, "DalveVex.LoginRsp");
-            mapping.Add(305, "DalveVex.CheckUpdateReq");
-            mapping.Add(33073, "DalveVex.CheckUpdateRsp");
-            mapping.Add(208, "DalveVex.NewEntContactExtReq");
-            mapping.Add(32976, "DalveVex.NewEntContactExtRsp");
-            mapping.Add(303, "DalveVex.txl.CodeSyncReq");
-            mapping.Add(33071, "DalveVex.txl.CodeSyncRsp");
-            mapping.Add(307, "DalveVex.txl.TwoCodeSyncReq");
-            mapping.Add(33075, "DalveVex.txl.TwoCodeSyncRsp");
-            mapping.Add(115, "DalveVex.txl.LoginTwoCodeReq");
-            mapping.Add(32883, "DalveVex.txl.LoginTwoCodeRsp");
-            mapping.Add(209, "DalveVex.GroupBaseInfoALLReq");
-            mapping.Add(32977, "DalveVex.txl.DeptsWithConRsp");
+            mapping.Add(CommandKey.IPITXL_LOGIN, "DalveVex.LoginReq");
+            mapping.Add(CommandKey.IPITXL_LOGIN_RESP, "DalveVex.LoginRsp");
+            mapping.Add(CommandKey.IPITXL_DYNAMIC_LOGIN, "DalveVex.LoginCodeReq");
+            mapping.Add(CommandKey.IPITXL_LOGIN_RESPONSE, "DalveVex.LoginCodeRsp");
+            mapping.Add(CommandKey.IPITXL_GET_ENTID, "DalveVex.txl.GetDeptIdReq");
+            mapping.Add(CommandKey.IPITXL_GET_ENTID_RESPONSE, "DalveVex.txl.GetDeptIdRsp");
+            mapping.Add(CommandKey.IPITXL_ENT_DEPT_FULL_205, "DalveVex.GroupDeptALLReq");
+            mapping.Add(CommandKey.IPITXL_ENT_DEPT_FULL_RESP_205, "DalveVex.GroupDeptALLRsp");
+            mapping.Add(CommandKey.IPITXL_ENT_CONTACT_FULL_221, "DalveVex.GroupBaseInfoALLReq");
+            mapping.Add(CommandKey.IPITXL_ENT_CONTACT_FULL_RESP_221, "DalveVex.GroupBaseInfoALLRsp");
+            mapping.Add(CommandKey.IPITXL_DOWNLOAD_PHOTO, "DalveVex.ContactPhotoReq");
+            mapping.Add(CommandKey.IPITXL_DOWNLOAD_PHOTO_RESP, "DalveVex.ContactPhotoRsp");
+            mapping.Add(CommandKey.IPITXL_GET_SERVER_NEW_URL, "DalveVex.TXLGetTokenReq");
+            mapping.Add(CommandKey.IPITXL_GET_SERVER_NEW_URL_RESP, "DalveVex.TXLGetTokenRsp");
+            mapping.Add(CommandKey.IPITXL_GET_TOKEN, "DalveVex.TXLGetTokenReq");
+            mapping.Add(CommandKey.IPITXL_GET_TOKEN_RESP, "DalveVex.GetURLTokenRsp");
+            mapping.Add(CommandKey.IPITXL_ENT_CONTACT_INC_221, "DalveVex.ContactAddReq");
+            mapping.Add(CommandKey.IPITXL_ENT_CONTACT_INC_RESP_221, "DalveVex.ContactAddRsp");
+            mapping.Add(CommandKey.IPITXL_ENT_DEPT_INC_205, "DalveVex.DepartmentAddReq");
+            mapping.Add(CommandKey.IPITXL_ENT_DEPT_INC_RESPONSE_205, "DalveVex.DepartmentAddRsp");
+            mapping.Add(CommandKey.IPITXL_ENT_INFO_GET, "DalveVex.EntInfoReq");
+            mapping.Add(CommandKey.IPITXL_ENT_INFO_GET_RESP, "DalveVex.EntInfoRsp");
+            mapping.Add(CommandKey.IPITXL_LOGIN_FAST, "DalveVex.LoginReq");
+            mapping.Add(CommandKey.IPITXL_LOGIN_FAST_RESP, "DalveVex.LoginRsp");
+            mapping.Add(CommandKey.IPITXL_CLIENT_AUTO_UPDATE, "DalveVex.CheckUpdateReq");
+            mapping.Add(CommandKey.IPITXL_CLIENT_AUTO_UPDATE_RESP, "DalveVex.CheckUpdateRsp");
+            mapping.Add(CommandKey.IPITXL_ENT_CONTACT_EXT_NEW, "DalveVex.NewEntContactExtReq");
+            mapping.Add(CommandKey.IPITXL_ENT_CONTACT_EXT_NEW_RESP, "DalveVex.NewEntContactExtRsp");
+            mapping.Add(CommandKey.IPITXL_MOBILE_VCODE_GET, "DalveVex.txl.CodeSyncReq");
+            mapping.Add(CommandKey.IPITXL_MOBILE_VCODE_GET_RESP, "DalveVex.txl.CodeSyncRsp");
+            mapping.Add(CommandKey.IPITXL_GET_QR_CODE, "DalveVex.txl.TwoCodeSyncReq");
+            mapping.Add(CommandKey.IPITXL_GET_QR_CODE_RESP, "DalveVex.txl.TwoCodeSyncRsp");
+            mapping.Add(CommandKey.IPITXL_LOGIN_QR_CODE, "DalveVex.txl.LoginTwoCodeReq");
+            mapping.Add(CommandKey.IPITXL_LOGIN_QR_CODE_RESP, "DalveVex.txl.LoginTwoCodeRsp");
+            mapping.Add(CommandKey.IPITXL_ENT_GROUPCONTACT_RELATION, "DalveVex.GroupBaseInfoALLReq");
+            mapping.Add(CommandKey.IPITXL_ENT_GROUPCONTACT_RELATION_RESP, "DalveVex.txl.DeptsWithConRsp");
         }
 
         public static MessageMapping getInstance()
@@ -71,7 +71,7 @@ namespace DalveVex
             }
 
             ushort cmdid = IPIUtility.NetBits.getushort(data, 2);
-            int length = Convert.ToInt32(IPIUtility.NetBits.getInt(data, 4)); ;
+            int length = Convert.ToInt32(IPIUtility.NetBits.getInt(data, 4));
             if (data.Length < length)
             {
                 return null;
@@ -99,22 +99,15 @@ namespace DalveVex
                     original = Helper.ZipUtil.DecompressionObject(original);
                 }
                 string json = System.Text.Encoding.GetEncoding("GBK").GetString(original);
-                dynamic dynamic = Newtonsoft.Json.JsonConvert.DeserializeObject(json);
+                dynamic jsonObject = Newtonsoft.Json.JsonConvert.DeserializeObject(json);
 
-                if (original != null && mapping.ContainsKey(Convert.ToInt32(cmdid)))
+                if (original != null && mapping.ContainsKey(cmdid))
                 {
-                    try
-                    {
-                        //type为系统内指定类型
-                        Type type = Type.GetType(mapping[Convert.ToInt32(cmdid)], true);
-                        //实例化子类消息体                        
-                        body = Activator.CreateInstance(type) as MessageBody;
-                        body.readObject(dynamic);
-                    }
-                    catch (Exception)
-                    {
-                        throw;
-                    }
+                    //type为系统内指定类型
+                    Type type = Type.GetType(mapping[cmdid], true);
+                    //实例化子类消息体                        
+                    body = Activator.CreateInstance(type) as MessageBody;
+                    body.readObject(jsonObject);
                 }
                 else
                 {
