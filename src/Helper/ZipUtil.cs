@@ -86,51 +86,31 @@ namespace DalveVex.Helper
         public static byte[] unZip5(byte[] data)
         {
             byte[] baseData = null;
-            try
+            Stream inStream = new MemoryStream(data); //input zip stream
+            ZipInputStream zipInStream = new ZipInputStream(inStream);
+            while (zipInStream.GetNextEntry() != null)
             {
-                MemoryStream m = new MemoryStream(data);
-                Stream inStream = new MemoryStream(data); //input GZip stream
-                ZipInputStream gzipInStream = new ZipInputStream(inStream);
-                while (gzipInStream.GetNextEntry() != null)
-                {
-                    byte[] buffer = new byte[1024];
-                    int offset = -1;
-                    MemoryStream outStream = new MemoryStream();
-                    while ((offset = gzipInStream.Read(buffer, 0, buffer.Length)) > 0)
-                        outStream.Write(buffer, 0, offset);
-                    baseData = outStream.ToArray();
+                byte[] buffer = new byte[1024];
+                int bytesRead = -1;
+                MemoryStream outStream = new MemoryStream();
+                while ((bytesRead = zipInStream.Read(buffer, 0, buffer.Length)) > 0)
+                    outStream.Write(buffer, 0, bytesRead);
+                baseData = outStream.ToArray();
 
-                    outStream.Flush();
-                    outStream.Close();
-                }
-                gzipInStream.Close();
-                m.Close();
+                outStream.Flush();
+                outStream.Close();
             }
-            catch (Exception)
-            {
-                throw;
-            }
+            zipInStream.Close();
             return baseData;
         }
 
         public static byte[] UnzipByte(byte[] param)
         {
-            byte[] baseData = null;
-            byte[] data = param;
-            Stream inStream = new MemoryStream(data); //input GZip stream
+            Stream inStream = new MemoryStream(param); //input GZip stream
             GZipInputStream gzipInStream = new GZipInputStream(inStream);
             var outstream = new MemoryStream();
             CopyStream(gzipInStream, outstream);
-            try
-            {
-                baseData = outstream.ToArray();
-            }
-            catch (Exception ex)
-            {
-                var MessageContent = ex.Message;
-            }
-
-            return baseData;
+            return outstream.ToArray();
         }
 
         /// <summary>

@@ -122,10 +122,5 @@ namespace IPIUtility
             int stop = field.IndexOf(end);
             return text.GetString(stop < 0 ? field : field.Slice(0, stop));
         }
-
-        public static string byteToHexStr(byte[] bytes)
-        {
-            return Convert.ToHexString(bytes);
-        }
     }
 }
