@@ -35,18 +35,18 @@ namespace DalveVex
            DataVersion = ((dynamic)data).dataVersion;
            // Both lists must be present in the reply; a missing one leaves a null here and Count
            // then throws.
-           JArray convertData = (JArray)((dynamic)data).deletedContactList;
+           JArray deletedContacts = (JArray)((dynamic)data).deletedContactList;
            JArray updateContact = (JArray)((dynamic)data).entContactBaseIncList;
            // Lists are always replaced, so an empty reply array yields an empty list, never null.
            LstDeleteContact = new List<DeleteContactInfo>();
-           if (convertData.Count > 0)
+           if (deletedContacts.Count > 0)
            {
-               for (int i = 0; i < convertData.Count; i++)
+               for (int i = 0; i < deletedContacts.Count; i++)
                {
-                   DeleteContactInfo deletItem = new DeleteContactInfo();
-                   var dy = convertData[i];
-                   deletItem.readBody(dy);
-                   LstDeleteContact.Add(deletItem);
+                   DeleteContactInfo deleteItem = new DeleteContactInfo();
+                   var dy = deletedContacts[i];
+                   deleteItem.readBody(dy);
+                   LstDeleteContact.Add(deleteItem);
                }
            }
            LstUpdateContact = new List<UpdateContactInfo>();

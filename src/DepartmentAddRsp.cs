@@ -30,7 +30,7 @@ namespace DalveVex
             for (int nIndex = 0; nIndex < jDeptIncListArray.Count; nIndex++)
             {
                 var deptBase = new DeptBase();
-                deptBase.readBody((dynamic)jDeptIncListArray[nIndex]);
+                deptBase.readBody(jDeptIncListArray[nIndex]);
                 DeptList.Add(deptBase);
             }
         }

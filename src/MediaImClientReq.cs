@@ -79,44 +79,44 @@ namespace DalveVex
             // type byte, 2 for the recipient count, 20 per recipient, 5 for the image type, 2 for
             // duration, 4 for length, the content, 4 for manager ID, 30 for the message ID and 4
             // for model. One recipient with 100 content bytes gives 220. content must not be null.
-            int bodyl = (int)(3 * 4 + 32 + 1 + 2 + idCount * 20 + 5 + 2 + 4
-                    + content.Length + 4 + 30 + 4);
-            byte[] body = new byte[bodyl];
-            var basepage = new OffSet(0);
+            int bodyLength = 3 * 4 + 32 + 1 + 2 + idCount * 20 + 5 + 2 + 4
+                    + content.Length + 4 + 30 + 4;
+            byte[] body = new byte[bodyLength];
+            var offset = new OffSet(0);
 
             //头
-            NetBits.putInt(body, basepage, cmd);
+            NetBits.putInt(body, offset, cmd);
             //协议序列号
-            NetBits.putInt(body, basepage, seq);
+            NetBits.putInt(body, offset, seq);
             //通行凭证，客户端需要透传该字段到请求结构中
-            NetBits.putInt(body, basepage, token);
+            NetBits.putInt(body, offset, token);
             //会话ID：各子系统的关键标识+uid1+uid2(暂为32字节，待确定be)
-            NetBits.putString(body, basepage, conversationId,32);
+            NetBits.putString(body, offset, conversationId,32);
             //录音方式：1表示普通二进制，
-            NetBits.putByte(body, basepage, type);
+            NetBits.putByte(body, offset, type);
             //接收者数量（暂支持1）
-            NetBits.putshort(body, basepage, (ushort)idCount);
+            NetBits.putshort(body, offset, (ushort)idCount);
             //接收者Id列表，本群组Id，外系统群聊，消息取扩展的字段，对方的，取自己的
             for (int i = 0; i < idCount; i++)
             {
                 // Recipient IDs are written with a zero pad byte, and the size reserves 20 bytes
                 // each, so a longer ID would not fit the reserved room.
-                NetBits.putString(body, basepage, recipientIds[i], (byte)0);
+                NetBits.putString(body, offset, recipientIds[i], (byte)0);
             }
             //图片格式：jpg、png、gif等
-            NetBits.putString(body, basepage, imgType, (byte)0);
+            NetBits.putString(body, offset, imgType, (byte)0);
             //录音时间
-            NetBits.putshort(body, basepage,(ushort)second);
+            NetBits.putshort(body, offset,(ushort)second);
             //数据长度
-            NetBits.putInt(body, basepage, count);
+            NetBits.putInt(body, offset, count);
             //数据内容
-            NetBits.putBytes(body, basepage, content);
+            NetBits.putBytes(body, offset, content);
             //管理员id
-            NetBits.putInt(body, basepage, managerId);
+            NetBits.putInt(body, offset, managerId);
             //自定义消息ID
-            NetBits.putString(body, basepage, msgid, (byte)0);
+            NetBits.putString(body, offset, msgid, (byte)0);
             //0-web端IM1-安卓同机器演示多客户端接入（暂定）
-            NetBits.putInt(body, basepage, model);
+            NetBits.putInt(body, offset, model);
             // The buffer is returned at its computed size even if the strings wrote fewer bytes;
             // unused bytes stay zero.
             return body;

@@ -74,24 +74,24 @@ namespace DalveVex
         /// </summary>
         public void readBody(byte[] data)
         {
-            var basepage = new OffSet(0); 
+            var offset = new OffSet(0); 
             //头
-            this.Cmd = NetBits.getInt(data, basepage);
+            this.Cmd = NetBits.getInt(data, offset);
             //协议序列号
-            this.Seq = NetBits.getInt(data, basepage);
+            this.Seq = NetBits.getInt(data, offset);
             //会话ID：各子系统的关键标识+uid1+uid2(暂为32字节，待确定be)
-            this.ConversationId = NetBits.getString(data, basepage, 32);
+            this.ConversationId = NetBits.getString(data, offset, 32);
             //录音方式：1表示普通二进制，
-            this.Type = NetBits.getByte(data, basepage);
+            this.Type = NetBits.getByte(data, offset);
             // The sender ID and the 12-character send time sit between the type and the recipient
             // count, fields that the outgoing request layout does not have.
-            this.SenderId = NetBits.getInt(data, basepage);
-            string sendTime = NetBits.getString(data, basepage,12);
+            this.SenderId = NetBits.getInt(data, offset);
+            string sendTime = NetBits.getString(data, offset,12);
             // ParseExact with yyMMddHHmmss throws if the text does not match, so a bad time aborts
             // the read.
             this.SendTime = DateTime.ParseExact(sendTime, "yyMMddHHmmss", System.Globalization.CultureInfo.CurrentCulture);
             //接收者数量（暂支持1）
-            this.IdCount = NetBits.getushort(data, basepage);
+            this.IdCount = NetBits.getushort(data, offset);
             // A count bigger than the buffer is rejected before the array is allocated.
             if (this.IdCount > data.Length)
             {
@@ -101,14 +101,14 @@ namespace DalveVex
             //接收者Id列表，本群组Id，外系统群聊，消息取扩展的字段，对方的，取自己的
             for (int i = 0; i < this.IdCount; i++)
             {
-                this.RecipientIds[i] = NetBits.getString(data, basepage,20,(byte)0);
+                this.RecipientIds[i] = NetBits.getString(data, offset,20,(byte)0);
             }
             //图片格式：jpg、png、gif等
-            this.ImgType = NetBits.getString(data, basepage,5,(byte)0);
+            this.ImgType = NetBits.getString(data, offset,5,(byte)0);
             //录音时间
-            this.Second = NetBits.getushort(data, basepage);
+            this.Second = NetBits.getushort(data, offset);
             //数据长度
-            this.Count = (int)NetBits.getInt(data, basepage);
+            this.Count = (int)NetBits.getInt(data, offset);
             // A negative value from the unsigned-to-int cast, or a length past the buffer, is
             // rejected before the content is copied.
             if (this.Count < 0 || this.Count > data.Length)
@@ -116,13 +116,13 @@ namespace DalveVex
                 throw new ArgumentOutOfRangeException("data");
             }
             //数据内容
-            this.Content = NetBits.getBytes(data, basepage,this.Count);
+            this.Content = NetBits.getBytes(data, offset,this.Count);
             //管理员id
-            this.ManagerId = NetBits.getInt(data, basepage);
+            this.ManagerId = NetBits.getInt(data, offset);
             //自定义消息ID
-            this.Msgid = NetBits.getString(data, basepage,30,(byte)0);
+            this.Msgid = NetBits.getString(data, offset,30,(byte)0);
             //0-web端IM1-安卓同机器演示多客户端接入（暂定）
-            this.Model = NetBits.getInt(data, basepage);
+            this.Model = NetBits.getInt(data, offset);
         }
     }
 }

@@ -30,12 +30,12 @@ namespace DalveVex
             {
                 for (int i = 0; i < urlCount; i++)
                 {
-                    Urls _url = new Urls();
+                    Urls url = new Urls();
                     // Each entry is parsed in array order by Urls.readBody, keeping server order
                     // in urls.
                     dynamic subdata = urllist[i];
-                    _url.readBody(subdata);
-                    urls.Add(_url);
+                    url.readBody(subdata);
+                    urls.Add(url);
                 }
             }
 

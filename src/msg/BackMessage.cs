@@ -120,29 +120,29 @@ namespace DalveVex.msg
             }
             for (uint z = 0; z < this.imCount; z++)
             {
-                StaticGroupXT timList = new StaticGroupXT();
-                timList.seq = IPIUtility.NetBits.getInt(data, idx); //4
-                timList.type = IPIUtility.NetBits.getByte(data, idx); //1
-                timList.senderId = IPIUtility.NetBits.getInt(data, idx);  //4
-                timList.sendTime = IPIUtility.NetBits.getString(data, idx, 14);
-                timList.imgType = IPIUtility.NetBits.getString(data, idx, 5, 0); //5
-                timList.second = IPIUtility.NetBits.getushort(data, idx);  //2
-                timList.count = (int)IPIUtility.NetBits.getInt(data, idx);
+                StaticGroupXT item = new StaticGroupXT();
+                item.seq = IPIUtility.NetBits.getInt(data, idx); //4
+                item.type = IPIUtility.NetBits.getByte(data, idx); //1
+                item.senderId = IPIUtility.NetBits.getInt(data, idx);  //4
+                item.sendTime = IPIUtility.NetBits.getString(data, idx, 14);
+                item.imgType = IPIUtility.NetBits.getString(data, idx, 5, 0); //5
+                item.second = IPIUtility.NetBits.getushort(data, idx);  //2
+                item.count = (int)IPIUtility.NetBits.getInt(data, idx);
                 // The fixed part is counted before checking content length, so the remaining space
                 // excludes this item's own header.
                 position += itemHeaderLength;
                 // The length arrives as an unsigned value cast to int. Values above int.MaxValue
                 // turn negative and are rejected here, as is any content longer than the bytes
                 // left.
-                if (timList.count < 0 || timList.count > data.Length - position)
+                if (item.count < 0 || item.count > data.Length - position)
                 {
                     throw new ArgumentException("Item length exceeds the available data length.", "data");
                 }
                 // Advanced before the read so the next item's check sees the true remaining
                 // length.
-                position += timList.count;
-                timList.content = IPIUtility.NetBits.getBytes(data, idx, timList.count);
-                list.Add(timList);
+                position += item.count;
+                item.content = IPIUtility.NetBits.getBytes(data, idx, item.count);
+                list.Add(item);
             }
         }
     }

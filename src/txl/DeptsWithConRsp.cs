@@ -22,7 +22,7 @@ namespace DalveVex.txl
                 for (int nIndex = 0; nIndex < contactRelationArray.Count; nIndex++)
                 {
                     var deptConsInfo = new DeptConsInfo();
-                    deptConsInfo.readBody((dynamic)contactRelationArray[nIndex]);
+                    deptConsInfo.readBody(contactRelationArray[nIndex]);
                     contactRelationList.Add(deptConsInfo);
                 }
             }

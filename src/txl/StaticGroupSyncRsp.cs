@@ -11,19 +11,17 @@ namespace DalveVex.txl
         {
             // A missing groupList gives null here and Count throws; an empty array yields an empty
             // list.
-            JArray PersonJarray = data.groupList;
+            JArray groupArray = data.groupList;
             this.TempGroupMsg = new List<TempGroupMsg>();
 
-            if (PersonJarray.Count > 0)
+            if (groupArray.Count > 0)
             {
-                for (int i = 0; i < PersonJarray.Count; i++)
+                for (int i = 0; i < groupArray.Count; i++)
                 {
-                    // This local shadows the property of the same name, so the list is reached
-                    // through this.
-                    TempGroupMsg TempGroupMsg = new TempGroupMsg();
-                    dynamic PersonNode = PersonJarray[i];
-                    TempGroupMsg.readBody(PersonNode);
-                    this.TempGroupMsg.Add(TempGroupMsg);
+                    TempGroupMsg groupMsg = new TempGroupMsg();
+                    dynamic groupNode = groupArray[i];
+                    groupMsg.readBody(groupNode);
+                    this.TempGroupMsg.Add(groupMsg);
                 }
             }
         }
